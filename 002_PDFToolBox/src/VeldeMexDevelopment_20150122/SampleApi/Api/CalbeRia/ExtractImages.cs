@@ -58,18 +58,18 @@ namespace SelriVel.Migration.Tools
                 f_TotalPgaesInDocument = f_PdfDocument.PageCount;
 
                 f_ListPageNumbers = stringToIntegerList(f_PageSpecification, f_TotalPgaesInDocument);
-                f_ImagePath = f_OutputDirectory + "\\" + System.IO.Path.GetFileNameWithoutExtension(f_FileName);
+                f_ImagePath = f_OutputDirectory + System.IO.Path.DirectorySeparatorChar + System.IO.Path.GetFileNameWithoutExtension(f_FileName);
                 
                 if (!objParameter.IsFullVersion)
                 {
-                    f_ImagePath = f_OutputDirectoryTemp + "\\" + System.IO.Path.GetFileNameWithoutExtension(f_FileName);
+                    f_ImagePath = f_OutputDirectoryTemp + System.IO.Path.DirectorySeparatorChar + System.IO.Path.GetFileNameWithoutExtension(f_FileName);
 
-                    f_OutputDirectoryTemp = f_OutputDirectory + "\\" + System.IO.Path.GetFileNameWithoutExtension(f_FileName);
+                    f_OutputDirectoryTemp = f_OutputDirectory + System.IO.Path.DirectorySeparatorChar + System.IO.Path.GetFileNameWithoutExtension(f_FileName);
 
                 }
                 else
                 {
-                    f_ImagePath = f_OutputDirectory + "\\" + System.IO.Path.GetFileNameWithoutExtension(f_FileName);
+                    f_ImagePath = f_OutputDirectory + System.IO.Path.DirectorySeparatorChar + System.IO.Path.GetFileNameWithoutExtension(f_FileName);
                 }
 
                 if (!System.IO.Directory.Exists(f_OutputDirectory))
@@ -104,7 +104,7 @@ namespace SelriVel.Migration.Tools
                             Directory.CreateDirectory(f_OutputDirectoryTemp);
                         }
 
-                        string fileName = file.Substring(file.LastIndexOf('\\'));
+                        string fileName = file.Substring(file.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
                         strFileNameTemp = f_OutputDirectoryTemp + fileName;
                         string strFileName = file;
@@ -344,7 +344,7 @@ namespace SelriVel.Migration.Tools
 
         private static void ConstructImageFileNameWithoutExtension(int currentPageNumber, string imagePath, int imageIndex, ref string imageFile)
         {
-            imageFile = imagePath + "\\" + "page_" + currentPageNumber + "_image_" + imageIndex;
+            imageFile = imagePath + System.IO.Path.DirectorySeparatorChar + "page_" + currentPageNumber + "_image_" + imageIndex;
         }
 
         private static void ConstructImageFileName(ref string imageFile, ImageTypes saveAsImageType)
@@ -389,9 +389,9 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                if (!Directory.Exists(imageFile.Remove(imageFile.LastIndexOf('\\'))))
+                if (!Directory.Exists(imageFile.Remove(imageFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar))))
                 {
-                    Directory.CreateDirectory(imageFile.Remove(imageFile.LastIndexOf('\\')));
+                    Directory.CreateDirectory(imageFile.Remove(imageFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar)));
                 }
                 if (File.Exists(imageFile))
                 {
@@ -416,15 +416,15 @@ namespace SelriVel.Migration.Tools
 
             try
             {
-                if (!Directory.Exists(imageFile.Remove(imageFile.LastIndexOf('\\'))))
+                if (!Directory.Exists(imageFile.Remove(imageFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar))))
                 {
-                    Directory.CreateDirectory(imageFile.Remove(imageFile.LastIndexOf('\\')));
+                    Directory.CreateDirectory(imageFile.Remove(imageFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar)));
                 }
                 if (File.Exists(imageFile))
                 {
                     File.Delete(imageFile);
                 }
-                pdfPaintedImage.SaveAsPainted(imageFile);
+                imageFile = pdfPaintedImage.SaveAsPainted(imageFile);
                 if (saveAsImageType != ImageTypes.DEFAULT)
                 {
                     changeImageFormat(ref imageFile, saveAsImageType);

@@ -1,0 +1,135 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using SelriVel.Migration.Tools;
+using UglyToad.PdfPig;
+using Xunit;
+
+namespace PDFToolBox.Tests
+{
+    public class PDFToPDFATests
+    {
+        private readonly string m_folder = TestPdfs.NewFolder();
+
+        private bool Convert(string source, string password, bool full, string output)
+        {
+            var parameter = new PDFToPDFAParameter { FileName = source, Password = password, OutputFileName = output, IsFullVersion = full };
+            return new PDFToPDFA { AppLogFile = TestPdfs.Log }.ConvertPDFToPDFA(parameter);
+        }
+
+        [Fact]
+        public void FullVersionWritesPdfAOfProtectedFile()
+        {
+            string source = TestPdfs.Make(m_folder, "locked.pdf", 2, TestPdfs.Password);
+            string output = Path.Combine(m_folder, "locked_pdfa.pdf");
+
+            Assert.True(Convert(source, TestPdfs.Password, true, output));
+
+            using (PdfDocument pdf = PdfDocument.Open(output))
+            {
+                Assert.True(pdf.TryGetXmpMetadata(out var xmp));
+                Assert.Contains("pdfaid:part", xmp.GetXDocument().ToString());
+                Assert.Equal(2, pdf.NumberOfPages);
+            }
+        }
+
+        [Fact]
+        public void DemoWritesWatermarkOnEveryPage()
+        {
+            string output = Path.Combine(m_folder, "demo.pdf");
+
+            Assert.True(Convert(TestPdfs.Make(m_folder, "plain.pdf", 3), "", false, output));
+
+            Assert.False(File.Exists(Path.Combine(m_folder, "demo~.pdf")));
+            using (PdfDocument pdf = PdfDocument.Open(output))
+                Assert.All(pdf.GetPages(), page => Assert.Contains("PrinoVex PDF ToolBox Demo Version.",
+                    string.Join(" ", page.GetWords().Select(w => w.Text))));
+        }
+
+        [Fact]
+        public void WrongPasswordFails()
+        {
+            string source = TestPdfs.Make(m_folder, "locked.pdf", 1, TestPdfs.Password);
+
+            Assert.False(Convert(source, "wrong", true, Path.Combine(m_folder, "out.pdf")));
+            Assert.False(File.Exists(Path.Combine(m_folder, "out.pdf")));
+        }
+    }
+
+    public class PDFExtractImagesTests
+    {
+        private readonly string m_folder = TestPdfs.NewFolder();
+
+        private string[] Extract(string source, string password, ImageSaveOption option, string pages,
+            ImageTypes type = ImageTypes.DEFAULT, ImageSize min = null, ImageSize max = null, bool full = true)
+        {
+            var parameter = new PDFExtractImagesParameter
+            {
+                FileName = source, Password = password, OutputFolderName = Path.Combine(m_folder, "out"), PageSpecification = pages,
+                ImageSaveOption = option, SaveAsImageType = type, MinimumImageSize = min, MaximumImageSize = max, IsFullVersion = full
+            };
+            Assert.True(new PDFExtractImages { AppLogFile = TestPdfs.Log }.ExtractImages(parameter));
+            string folder = Path.Combine(m_folder, "out", Path.GetFileNameWithoutExtension(source));
+            return Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray();
+        }
+
+        [Fact]
+        public void VisibleImagesAreEachPaintingAndAllImagesEachResource()
+        {
+            string source = TestPdfs.Make(m_folder, "locked.pdf", 1, TestPdfs.Password);
+
+            Assert.Equal(new[] { "page_1_image_1.jpg", "page_1_image_2.jpg", "page_1_image_3.png" },
+                Extract(source, TestPdfs.Password, ImageSaveOption.VISIBLE, "ALL"));
+            Directory.Delete(Path.Combine(m_folder, "out"), true);
+            Assert.Equal(2, Extract(source, TestPdfs.Password, ImageSaveOption.ALL, "ALL").Length);
+        }
+
+        [Theory]
+        [InlineData("2", "page_2_")]
+        [InlineData("1,3", "page_1_ page_3_")]
+        [InlineData("ODD", "page_1_ page_3_")]
+        public void PageSpecificationChoosesPages(string pages, string expectedPrefixes)
+        {
+            string[] files = Extract(TestPdfs.Make(m_folder, "three.pdf", 3), "", ImageSaveOption.ALL, pages);
+
+            Assert.Equal(expectedPrefixes.Split(' '), files.Select(f => f.Substring(0, 7)).Distinct().ToArray());
+        }
+
+        [Fact]
+        public void SaveAsTypeConvertsThroughFreeImage()
+        {
+            string[] files = Extract(TestPdfs.Make(m_folder, "one.pdf", 1), "", ImageSaveOption.VISIBLE, "ALL", ImageTypes.BMP);
+
+            Assert.Equal(new[] { "page_1_image_1.BMP", "page_1_image_2.BMP", "page_1_image_3.BMP" }, files);
+            using (var image = Image.FromFile(Path.Combine(m_folder, "out", "one", files[0])))
+                Assert.Equal(new Size(120, 80), image.Size);
+        }
+
+        [Fact]
+        public void MinimumAndMaximumSizeFilterImages()
+        {
+            string source = TestPdfs.Make(m_folder, "one.pdf", 1);
+
+            Assert.All(Extract(source, "", ImageSaveOption.ALL, "ALL", min: new ImageSize { Width = 100, Height = 50 }),
+                f => Assert.EndsWith(".jpg", f));
+            Directory.Delete(Path.Combine(m_folder, "out"), true);
+            Assert.Equal(new[] { "page_1_image_1.png" },
+                Extract(source, "", ImageSaveOption.VISIBLE, "ALL", max: new ImageSize { Width = 50, Height = 50 }));
+        }
+
+        [Fact]
+        public void DemoWatermarksImagesInOutputFolder()
+        {
+            string[] files = Extract(TestPdfs.Make(m_folder, "one.pdf", 1), "", ImageSaveOption.ALL, "ALL", full: false);
+
+            Assert.Equal(2, files.Length);
+            using (var image = new Bitmap(Path.Combine(m_folder, "out", "one", files.First(f => f.EndsWith(".jpg")))))
+            {
+                Color original = image.GetPixel(110, 70);
+                Color band = image.GetPixel(110, 40);
+                Assert.True(original.R > 200 && original.B < 60, "the gradient stays red at the right edge below the band");
+                Assert.True(band.G > 200 || (band.B > 150 && band.R < 100), "the watermark band is white or blue text");
+            }
+        }
+    }
+}
