@@ -1,12 +1,16 @@
 // Stand-in for BitMiracle.Docotic.Pdf (see PdfDocument.cs): the images of a page. An image is saved in
 // the form that fits its data: JPEG data as .jpg, CCITT fax data as .tiff, anything else decoded to .png.
-// Decoding hands on to PDFsharp (stream filters), LibTiff.NET (CCITT fax) and System.Drawing.
+// Decoding and recompressing hand on to PDFsharp (stream filters), LibTiff.NET (CCITT fax),
+// SharpZipLib (Flate at a chosen level) and System.Drawing (PNG, JPEG).
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using BitMiracle.LibTiff.Classic;
+using ICSharpCode.SharpZipLib.Zip.Compression;
+using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Advanced;
 
@@ -50,6 +54,126 @@ namespace BitMiracle.Docotic.Pdf
             string extension;
             byte[] data = Encode(out extension);
             stream.Write(data, 0, data.Length);
+        }
+
+        /// <summary>Black and white at threshold (0-255), CCITT Group 4 fax.</summary>
+        public void RecompressWithGroup4Fax(int threshold)
+        {
+            RecompressWithFax(threshold, true);
+        }
+
+        /// <summary>Black and white at threshold (0-255), CCITT Group 3 (one-dimensional) fax.</summary>
+        public void RecompressWithGroup3Fax(int threshold)
+        {
+            RecompressWithFax(threshold, false);
+        }
+
+        /// <summary>RGB samples, Flate at level 0-9.</summary>
+        public void RecompressWithFlate(int level)
+        {
+            byte[] rgb = ReadRgb();
+            var output = new MemoryStream();
+            using (var deflater = new DeflaterOutputStream(output, new Deflater(level)))
+                deflater.Write(rgb, 0, rgb.Length);
+            Replace(output.ToArray(), "/FlateDecode", "/DeviceRGB", 8, null);
+        }
+
+        /// <summary>JPEG at quality 1-100.</summary>
+        public void RecompressWithJpeg(int quality)
+        {
+            ImageCodecInfo jpeg = ImageCodecInfo.GetImageEncoders().First(codec => codec.FormatID == ImageFormat.Jpeg.Guid);
+            var parameters = new EncoderParameters(1);
+            parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
+            using (Bitmap bitmap = ToBitmap())
+            using (var output = new MemoryStream())
+            {
+                bitmap.Save(output, jpeg, parameters);
+                Replace(output.ToArray(), "/DCTDecode", "/DeviceRGB", 8, null);
+            }
+        }
+
+        /// <summary>RGB samples with no compression.</summary>
+        public void Uncompress()
+        {
+            Replace(ReadRgb(), null, "/DeviceRGB", 8, null);
+        }
+
+        private void RecompressWithFax(int threshold, bool group4)
+        {
+            int width = Width, height = Height, rowLength = (width + 7) / 8;
+            byte[] rgb = ReadRgb();
+            var bits = new byte[rowLength * height];
+            for (int y = 0; y < height; y++)
+                for (int x = 0; x < width; x++)
+                {
+                    int i = (y * width + x) * 3;
+                    if ((rgb[i] * 299 + rgb[i + 1] * 587 + rgb[i + 2] * 114) / 1000 < threshold)
+                        bits[y * rowLength + x / 8] |= (byte)(0x80 >> (x % 8));
+                }
+            var tiffFile = new MemoryStream();
+            using (Tiff tiff = Tiff.ClientOpen("fax", "w", tiffFile, new TiffStream()))
+            {
+                SetFaxFields(tiff, width, height, group4);
+                tiff.WriteEncodedStrip(0, bits, bits.Length);
+            }
+            byte[] data;
+            using (Tiff tiff = Tiff.ClientOpen("fax", "r", new MemoryStream(tiffFile.ToArray()), new TiffStream()))
+            {
+                data = new byte[tiff.RawStripSize(0)];
+                tiff.ReadRawStrip(0, data, 0, data.Length);
+            }
+            var parms = new PdfDictionary();
+            parms.Elements.SetInteger("/K", group4 ? -1 : 0);
+            parms.Elements.SetInteger("/Columns", width);
+            parms.Elements.SetInteger("/Rows", height);
+            Replace(data, "/CCITTFaxDecode", "/DeviceGray", 1, parms);
+        }
+
+        private void Replace(byte[] data, string filter, string colorSpace, int bitsPerComponent, PdfDictionary decodeParms)
+        {
+            m_xObject.Stream.Value = data;
+            if (filter == null)
+                m_xObject.Elements.Remove("/Filter");
+            else
+                m_xObject.Elements.SetName("/Filter", filter);
+            m_xObject.Elements.Remove("/DecodeParms");
+            if (decodeParms != null)
+                m_xObject.Elements["/DecodeParms"] = decodeParms;
+            m_xObject.Elements.Remove("/Decode");
+            m_xObject.Elements.SetName("/ColorSpace", colorSpace);
+            m_xObject.Elements.SetInteger("/BitsPerComponent", bitsPerComponent);
+        }
+
+        private Bitmap ToBitmap()
+        {
+            string extension;
+            using (var stream = new MemoryStream(Encode(out extension)))
+            using (Image image = Image.FromStream(stream))
+                return new Bitmap(image);
+        }
+
+        /// <summary>The decoded image as RGB samples, 8 bits each, row by row.</summary>
+        private byte[] ReadRgb()
+        {
+            using (Bitmap bitmap = ToBitmap())
+            {
+                int width = bitmap.Width, height = bitmap.Height;
+                BitmapData data = bitmap.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+                var argb = new byte[width * 4];
+                var rgb = new byte[width * height * 3];
+                for (int y = 0; y < height; y++)
+                {
+                    Marshal.Copy(data.Scan0 + y * data.Stride, argb, 0, argb.Length);
+                    for (int x = 0; x < width; x++)
+                    {
+                        rgb[(y * width + x) * 3] = argb[x * 4 + 2];
+                        rgb[(y * width + x) * 3 + 1] = argb[x * 4 + 1];
+                        rgb[(y * width + x) * 3 + 2] = argb[x * 4];
+                    }
+                }
+                bitmap.UnlockBits(data);
+                return rgb;
+            }
         }
 
         private string Filter
