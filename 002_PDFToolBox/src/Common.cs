@@ -1,4 +1,3 @@
-using PDFToolBoxLibrary.Encryption;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -67,7 +66,17 @@ namespace SelriVel.PDF.Tools
                 {
                     section.SectionInformation.ProtectSection("DataProtectionConfigurationProvider");
                     section.SectionInformation.ForceSave = true;
-                    config.Save(ConfigurationSaveMode.Full);
+                    // Mono has no DPAPI provider and fails half way through the save: the file is put back whole
+                    string strConfigText = System.IO.File.ReadAllText(config.FilePath);
+                    try
+                    {
+                        config.Save(ConfigurationSaveMode.Full);
+                    }
+                    catch (Exception)
+                    {
+                        System.IO.File.WriteAllText(config.FilePath, strConfigText);
+                        throw;
+                    }
                 }
                 bRetVal = true;
             }

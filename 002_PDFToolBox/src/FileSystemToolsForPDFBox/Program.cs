@@ -47,7 +47,7 @@ namespace SelriVel.PDF.Tools
                     var sAdvOpt = args[1];
                     if (CheckIfAppRunning())
                     {
-                        SysUtil.ShowAlert(MessageClass.Caption, "An instance of the application is already running. Please close the previous instance and re-launch the application.", Choice.OK, IconType.Warning);
+                        SysUtil.ShowAlert(MessageClass.Caption, "An instance of the application is already running. Please close the previous instance and re-launch the application.", Choice.Ok, IconType.Warning);
                         return;
                     }
                     ConfigurationManager.AppSettings.Get("Options");

@@ -304,7 +304,7 @@ namespace SelriVel.PDF.Tools
 
                 if (Common.IsDemo == false)
                 {
-                    if (File.Exists(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\pad.pcf") && reActivatetion == false)
+                    if (File.Exists(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + System.IO.Path.DirectorySeparatorChar + "pad.pcf") && reActivatetion == false)
                     {
                          reactivateToolStripButton1.Enabled = true;
 
@@ -1226,7 +1226,7 @@ namespace SelriVel.PDF.Tools
                 for (int count = 0; count < m_objInfoClass.m_ArrayListImportFilePaths.Count; count++)
                 {
                     String fileFullName = m_objInfoClass.m_ArrayListImportFilePaths[count].ToString();
-                    String[] strArrayFile = fileFullName.Split('\\');
+                    String[] strArrayFile = fileFullName.Split(System.IO.Path.DirectorySeparatorChar);
                     String fileName = strArrayFile[strArrayFile.Length - 1];
                     int gridCounter = obj_StartAction.SummaryDataGrid.Rows.Add();
                     int fileColumn = 0;
@@ -1460,7 +1460,7 @@ namespace SelriVel.PDF.Tools
                 for (int count = 0; count < m_objInfoClass.m_ArrayListImportFilePaths.Count; count++)
                 {
                     String fileFullName = m_objInfoClass.m_ArrayListImportFilePaths[count].ToString();
-                    String[] strArrayFile = fileFullName.Split('\\');
+                    String[] strArrayFile = fileFullName.Split(System.IO.Path.DirectorySeparatorChar);
                     String fileName = strArrayFile[strArrayFile.Length - 1];
                     int gridCounter = obj_Summary.SummaryDataGrid.Rows.Add();
                     int fileColumn = 0;
@@ -1612,7 +1612,7 @@ namespace SelriVel.PDF.Tools
             obj_Summary.lblMaintainPageFormatting.Text = obj_PDFExtractTextParameter.MaintainPageFormatting.ToString();
             switch (obj_PDFExtractTextParameter.PageNumberPosition)
             {
-                case TextFilePageNumberPosition.None:
+                case TextFilePageNumberPosition.NONE:
                     obj_Summary.lblPageNumberPosition.Text = "-";
                     break;
                 default:
@@ -1656,32 +1656,32 @@ namespace SelriVel.PDF.Tools
                     return;
                 }
                 obj_Summary.splitContainer1.BackColor = Color.Silver;
-                if (obj_PDFCompressParameter.Algorithm == ImageCompressionTechnique.NoCompression)
+                if (obj_PDFCompressParameter.Algorithm == ImageCompressionTechnique.NONE)
                 {
-                    obj_Summary.lblImageCompressionTechnique.Text = ImageCompressionTechnique.NoCompression.ToString();
+                    obj_Summary.lblImageCompressionTechnique.Text = ImageCompressionTechnique.NONE.ToString();
                     obj_Summary.lblThresholdLevel_.Visible = false;
                     obj_Summary.lblThresholdLevel.Visible = false;
                 }
                 else
                 {
-                    if (obj_PDFCompressParameter.Algorithm == ImageCompressionTechnique.ZLibCompression)
+                    if (obj_PDFCompressParameter.Algorithm == ImageCompressionTechnique.FLATE)
                     {
-                        obj_Summary.lblImageCompressionTechnique.Text = ImageCompressionTechnique.ZLibCompression.ToString();
+                        obj_Summary.lblImageCompressionTechnique.Text = ImageCompressionTechnique.FLATE.ToString();
                         obj_Summary.lblThresholdLevel_.Text = m_Form_CompressPdfAdvSettings.lblDeflateQuality_.Text;
                     }
-                    else if (obj_PDFCompressParameter.Algorithm == ImageCompressionTechnique.JpegCompression)
+                    else if (obj_PDFCompressParameter.Algorithm == ImageCompressionTechnique.JPEG)
                     {
-                        obj_Summary.lblImageCompressionTechnique.Text = ImageCompressionTechnique.JpegCompression.ToString();
+                        obj_Summary.lblImageCompressionTechnique.Text = ImageCompressionTechnique.JPEG.ToString();
                         obj_Summary.lblThresholdLevel_.Text = m_Form_CompressPdfAdvSettings.lblJpegQuality_.Text;
                     }
-                    else if (obj_PDFCompressParameter.Algorithm == ImageCompressionTechnique.JBIG2IncandesceCompression)
+                    else if (obj_PDFCompressParameter.Algorithm == ImageCompressionTechnique.GROUP3FAX)
                     {
-                        obj_Summary.lblImageCompressionTechnique.Text = ImageCompressionTechnique.JBIG2IncandesceCompression.ToString();
+                        obj_Summary.lblImageCompressionTechnique.Text = ImageCompressionTechnique.GROUP3FAX.ToString();
                         obj_Summary.lblThresholdLevel_.Text = m_Form_CompressPdfAdvSettings.lblThresholdLevelGroup3_.Text;
                     }
-                    else if (obj_PDFCompressParameter.Algorithm == ImageCompressionTechnique.Group4Compression)
+                    else if (obj_PDFCompressParameter.Algorithm == ImageCompressionTechnique.GROUP4FAX)
                     {
-                        obj_Summary.lblImageCompressionTechnique.Text = ImageCompressionTechnique.Group4Compression.ToString();
+                        obj_Summary.lblImageCompressionTechnique.Text = ImageCompressionTechnique.GROUP4FAX.ToString();
                         obj_Summary.lblThresholdLevel_.Text = m_Form_CompressPdfAdvSettings.lblThresholdLevelGroup4_.Text;
                     }
                     obj_Summary.lblThresholdLevel.Text = obj_PDFCompressParameter.ThresholdLevel.ToString();
@@ -1883,7 +1883,7 @@ namespace SelriVel.PDF.Tools
                 if (SysUtil.ShowAlert(MessageClass.Caption, "Do you want to activate the product using new activation key?", Choice.YesNo, IconType.Question)
                    == DialogResult.Yes)
                 {
-                    ValidateParameters.DeletePCFFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\pad.pcf");
+                    ValidateParameters.DeletePCFFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + System.IO.Path.DirectorySeparatorChar + "pad.pcf");
                 }
                 else return;
             }

@@ -1,4 +1,3 @@
-using PDFToolBox.Document;
 using SysFramework.Tools;
 using SysStartUpHelper;
 using System;
@@ -161,7 +160,7 @@ namespace SelriVel.PDF.Tools
             {
                 if (numericUpDownFrom.Value > numericUpDownTo.Value)
                 {
-                    SysUtil.ShowAlert(MessageClass.Caption, "\"From\" value should be less than \"To\" Value.", Choice.OK, IconType.Warning);
+                    SysUtil.ShowAlert(MessageClass.Caption, "\"From\" value should be less than \"To\" Value.", Choice.Ok, IconType.Warning);
                     numericUpDownFrom.Value = numericUpDownTo.Value;
                 }
             }
@@ -177,7 +176,7 @@ namespace SelriVel.PDF.Tools
             {
                 if (numericUpDownFrom.Value > numericUpDownTo.Value)
                 {
-                    SysUtil.ShowAlert(MessageClass.Caption, "\"To\" value should be greater than \"From\" Value.", Choice.OK, IconType.Warning);
+                    SysUtil.ShowAlert(MessageClass.Caption, "\"To\" value should be greater than \"From\" Value.", Choice.Ok, IconType.Warning);
                     numericUpDownTo.Value = numericUpDownFrom.Value;
                 }
             }

@@ -1,6 +1,5 @@
 using SelriVel.Migration.Tools;
 using SelriVel.PDF.Tools.Properties;
-using SelriVel.Window.Tools;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -210,22 +209,22 @@ namespace SelriVel.PDF.Tools
 			{
 				if (radioGroupBoxGroup3Fax.Checked)
 				{
-					obj_CompressParameter.Algorithm = ImageCompressionTechnique.Group3Fax;
+					obj_CompressParameter.Algorithm = ImageCompressionTechnique.GROUP3FAX;
 					obj_CompressParameter.ThresholdLevel = trackBarGroup3Fax.Value;
 				}
 				else if (radioGroupBoxGroup4Fax.Checked)
 				{
-					obj_CompressParameter.Algorithm = ImageCompressionTechnique.Group4Fax;
+					obj_CompressParameter.Algorithm = ImageCompressionTechnique.GROUP4FAX;
 					obj_CompressParameter.ThresholdLevel = trackBarGroup4Fax.Value;
 				}
 				else if (radioGroupBoxFlate.Checked)
 				{
-					obj_CompressParameter.Algorithm = ImageCompressionTechnique.Flate;
+					obj_CompressParameter.Algorithm = ImageCompressionTechnique.FLATE;
 					obj_CompressParameter.ThresholdLevel = trackBarFlate.Value;
 				}
 				else if (radioGroupBoxJpeg.Checked)
 				{
-					obj_CompressParameter.Algorithm = ImageCompressionTechnique.Jpeg;
+					obj_CompressParameter.Algorithm = ImageCompressionTechnique.JPEG;
 					obj_CompressParameter.ThresholdLevel = trackBarJpeg.Value;
 				}
 			}

@@ -14,7 +14,7 @@ namespace SelriVel.PDF.Tools
             {
                 if (!validatePasswordForAllFiles())
                 {
-                    SysUtil.ShowAlert(MessageClass.Caption, "Please enter correct password.\n(Password should not be empty).", Choice.OK, IconType.Error);
+                    SysUtil.ShowAlert(MessageClass.Caption, "Please enter correct password.\n(Password should not be empty).", Choice.Ok, IconType.Error);
                     return;
                 }
 
@@ -117,7 +117,7 @@ namespace SelriVel.PDF.Tools
                     }
                     catch (Exception ex1)
                     {
-                        SysUtil.ShowAlert(MessageClass.Caption, "File \"" + strFilePath + "\" is either corrupt or malfunctioning.", Choice.OK, IconType.Error);
+                        SysUtil.ShowAlert(MessageClass.Caption, "File \"" + strFilePath + "\" is either corrupt or malfunctioning.", Choice.Ok, IconType.Error);
                         MainForm.LogError("UserControl_ProvidePassword", "ifFileAuthenticationNeeded", ex1);
                         if (FileExceptionEvent != null)
                             FileExceptionEvent(strFilePath);
@@ -160,7 +160,7 @@ namespace SelriVel.PDF.Tools
         {
             try
             {
-                string strTruncatedFileName = p_FileName.Substring(p_FileName.LastIndexOf("\\")).TrimStart(new char[] { '\\' });
+                string strTruncatedFileName = p_FileName.Substring(p_FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar)).TrimStart(new char[] { System.IO.Path.DirectorySeparatorChar });
                 int rowIndex = 0;                
                 int row = dataGridViewPDFFiles.Rows.Add();
                 dataGridViewPDFFiles.Rows[row].Cells[rowIndex + 0].Value = p_FileName;
