@@ -24,6 +24,17 @@ namespace SelriVel.PDF.Tools
 			}
 		}
 
+		protected override void SetVisibleCore(bool value)
+		{
+			base.SetVisibleCore(value);
+			// MainForm sleeps on the UI thread while the splash shows: let the window map and paint first
+			for (int i = 0; value && i < 5; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)

@@ -192,7 +192,7 @@ namespace SelriVel.PDF.Tools
 			this.SummaryDataGrid.Name = "SummaryDataGrid";
 			this.SummaryDataGrid.ReadOnly = true;
 			this.SummaryDataGrid.RowHeadersVisible = false;
-			this.SummaryDataGrid.Size = new Size(768, 125);
+			this.SummaryDataGrid.Size = new Size(768, 95);
 			this.SummaryDataGrid.TabIndex = 1;
 			this.FileName.FillWeight = 30f;
 			this.FileName.HeaderText = "PDF File";
@@ -201,7 +201,7 @@ namespace SelriVel.PDF.Tools
 			this.FullFilePath.HeaderText = "Full File Path";
 			this.FullFilePath.Name = "FullFilePath";
 			this.splitContainer1.BackColor = Color.White;
-			this.splitContainer1.Location = new Point(0, 130);
+			this.splitContainer1.Location = new Point(0, 97);
 			this.splitContainer1.Name = "splitContainer1";
 			this.splitContainer1.Orientation = Orientation.Horizontal;
 			this.splitContainer1.Panel1.BackColor = Color.White;
@@ -237,8 +237,8 @@ namespace SelriVel.PDF.Tools
 			this.splitContainer1.Panel2.Controls.Add(this.pnlCompressPDF);
 			this.splitContainer1.Panel2.Controls.Add(this.pnlExtractImages);
 			this.splitContainer1.Panel2.Controls.Add(this.pnlExtractText);
-			this.splitContainer1.Size = new Size(768, 195);
-			this.splitContainer1.SplitterDistance = 80;
+			this.splitContainer1.Size = new Size(768, 228);
+			this.splitContainer1.SplitterDistance = 108;
 			this.splitContainer1.TabIndex = 2;
 			this.pnlCompressPDF.BackColor = Color.White;
 			this.pnlCompressPDF.Location = new Point(0, 0);
