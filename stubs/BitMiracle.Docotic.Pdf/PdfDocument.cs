@@ -59,6 +59,7 @@ namespace BitMiracle.Docotic.Pdf
         private readonly string m_password;
         private PdfCollection<PdfPage> m_pages;
         private UglyToad.PdfPig.PdfDocument m_textDocument;
+        private readonly bool m_encrypted;
 
         static PdfDocument()
         {
@@ -82,6 +83,7 @@ namespace BitMiracle.Docotic.Pdf
             {
                 throw new PdfException("Cannot open PDF document '" + fileName + "': " + ex.Message, ex);
             }
+            m_encrypted = m_document.SecurityHandler.Elements.ContainsKey("/Filter");
             SaveOptions = new PdfSaveOptions();
         }
 
@@ -113,6 +115,12 @@ namespace BitMiracle.Docotic.Pdf
                 // PDF/A forbids encryption: the archive copy is written without it.
                 m_document.SecurityHandler.SetEncryptionToNoneAndResetPasswords();
                 m_document.SetPdfA();
+            }
+            else if (m_encrypted)
+            {
+                // a protected document stays protected, with the password that opened it
+                m_document.SecuritySettings.UserPassword = m_password;
+                m_document.SecuritySettings.OwnerPassword = m_password;
             }
             m_document.Save(fileName);
         }

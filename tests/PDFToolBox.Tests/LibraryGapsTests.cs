@@ -58,7 +58,7 @@ namespace PDFToolBox.Tests
         }
 
         [Fact]
-        public void DemoWatermarksEveryPageAndWrongPasswordFails()
+        public void DemoWatermarksEveryPageKeepsProtectionAndWrongPasswordFails()
         {
             string source = TestPdfs.Make(m_folder, "two.pdf", 2, TestPdfs.Password);
             string output = Path.Combine(m_folder, "two_small.pdf");
@@ -67,6 +67,7 @@ namespace PDFToolBox.Tests
             Assert.True(Compress(source, TestPdfs.Password, ImageCompressionTechnique.JPEG, 50, "ALL", false, output));
 
             Assert.False(File.Exists(Path.Combine(m_folder, "two_small~.pdf")));
+            Assert.ThrowsAny<Exception>(() => PdfDocument.Open(output).Dispose());
             using (PdfDocument pdf = PdfDocument.Open(output, new ParsingOptions { Password = TestPdfs.Password }))
                 Assert.All(pdf.GetPages(), page => Assert.Contains("Demo Version.", string.Join(" ", page.GetWords().Select(w => w.Text))));
         }
