@@ -39,11 +39,8 @@ namespace SelriVel.PDF.Tools
 
 		public void StartCompressPDF(PDFCompressParameter p_objParameter, InfoClass p_objInfoClass)
 		{
-			this.startProcess(p_objInfoClass, delegate (string fileName, string password)
+			this.startProcess(p_objInfoClass, p_objParameter, delegate (string fileName)
 			{
-				p_objParameter.FileName = fileName;
-				p_objParameter.Password = password;
-				p_objParameter.IsFullVersion = !Common.IsDemo;
 				p_objParameter.OutputFileName = Path.Combine(p_objInfoClass.m_ExportPath, Path.GetFileName(fileName));
 				return new PDFCompress { AppLogFile = MainForm.m_objLogFile }.CompressPDF(p_objParameter);
 			});
@@ -51,12 +48,9 @@ namespace SelriVel.PDF.Tools
 
 		public void StartConvertPdfToPdfA(InfoClass p_objInfoClass)
 		{
-			this.startProcess(p_objInfoClass, delegate (string fileName, string password)
+			PDFToPDFAParameter objParameter = new PDFToPDFAParameter();
+			this.startProcess(p_objInfoClass, objParameter, delegate (string fileName)
 			{
-				PDFToPDFAParameter objParameter = new PDFToPDFAParameter();
-				objParameter.FileName = fileName;
-				objParameter.Password = password;
-				objParameter.IsFullVersion = !Common.IsDemo;
 				objParameter.OutputFileName = Path.Combine(p_objInfoClass.m_ExportPath, Path.GetFileName(fileName));
 				return new PDFToPDFA { AppLogFile = MainForm.m_objLogFile }.ConvertPDFToPDFA(objParameter);
 			});
@@ -64,11 +58,8 @@ namespace SelriVel.PDF.Tools
 
 		public void StartExtractImages(PDFExtractImagesParameter p_objParameter, InfoClass p_objInfoClass)
 		{
-			this.startProcess(p_objInfoClass, delegate (string fileName, string password)
+			this.startProcess(p_objInfoClass, p_objParameter, delegate (string fileName)
 			{
-				p_objParameter.FileName = fileName;
-				p_objParameter.Password = password;
-				p_objParameter.IsFullVersion = !Common.IsDemo;
 				p_objParameter.OutputFolderName = p_objInfoClass.m_ExportPath;
 				return new PDFExtractImages { AppLogFile = MainForm.m_objLogFile }.ExtractImages(p_objParameter);
 			});
@@ -76,21 +67,18 @@ namespace SelriVel.PDF.Tools
 
 		public void StartExtractText(PDFExtractTextParameter p_objParameter, InfoClass p_objInfoClass)
 		{
-			this.startProcess(p_objInfoClass, delegate (string fileName, string password)
+			this.startProcess(p_objInfoClass, p_objParameter, delegate (string fileName)
 			{
-				p_objParameter.FileName = fileName;
-				p_objParameter.Password = password;
-				p_objParameter.IsFullVersion = !Common.IsDemo;
 				p_objParameter.OutputFileName = Path.Combine(p_objInfoClass.m_ExportPath, Path.GetFileNameWithoutExtension(fileName) + ".txt");
 				return new PDFExtractText { AppLogFile = MainForm.m_objLogFile }.ExtractText(p_objParameter);
 			});
 		}
 
 		/// <summary>
-		/// Runs the tool on each file, in a thread of its own, with the file's password;
-		/// a protected file whose password does not open it is not run.
+		/// Runs the tool on each file, in a thread of its own: the parameter gets the file, its password
+		/// and the version; a protected file whose password does not open it is not run.
 		/// </summary>
-		private void startProcess(InfoClass p_objInfoClass, Func<string, string, bool> p_runTool)
+		private void startProcess(InfoClass p_objInfoClass, Parameter p_objParameter, Func<string, bool> p_runTool)
 		{
 			this.btnStart.Enabled = false;
 			ArrayList files = new ArrayList(p_objInfoClass.m_ArrayListImportFilePaths);
@@ -111,8 +99,14 @@ namespace SelriVel.PDF.Tools
 						objPasswordCheck.AppLogFile = MainForm.m_objLogFile;
 						if (objPasswordCheck.isFilePwdProtected(fileName) && !objPasswordCheck.validateFilePwd(fileName, password))
 							status = Common.WrongPass;
-						else if (p_runTool(fileName, password))
-							status = Common.Completed;
+						else
+						{
+							p_objParameter.FileName = fileName;
+							p_objParameter.Password = password;
+							p_objParameter.IsFullVersion = !Common.IsDemo;
+							if (p_runTool(fileName))
+								status = Common.Completed;
+						}
 					}
 					catch (Exception ex)
 					{
