@@ -6,14 +6,21 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using PdfSharp.Drawing;
 using PdfSharp.Fonts;
 using PdfSharp.Pdf.Content;
 using PdfSharp.Pdf.Content.Objects;
 using PdfSharp.Pdf.IO;
+using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.CrossReference;
 using UglyToad.PdfPig.DocumentLayoutAnalysis.TextExtractor;
+using UglyToad.PdfPig.Exceptions;
+using UglyToad.PdfPig.Tokens;
+using UglyToad.PdfPig.Writer;
 using SharpPdfDocument = PdfSharp.Pdf.PdfDocument;
 using SharpPdfPage = PdfSharp.Pdf.PdfPage;
 
@@ -60,6 +67,7 @@ namespace BitMiracle.Docotic.Pdf
         private PdfCollection<PdfPage> m_pages;
         private UglyToad.PdfPig.PdfDocument m_textDocument;
         private readonly bool m_encrypted;
+        private readonly bool m_pdfA;
 
         static PdfDocument()
         {
@@ -74,8 +82,14 @@ namespace BitMiracle.Docotic.Pdf
             try
             {
                 m_document = PdfReader.Open(fileName, m_password, PdfDocumentOpenMode.Modify);
+                m_encrypted = m_document.SecurityHandler.Elements.ContainsKey("/Filter");
+                if (m_encrypted && !m_document.SecurityHandler.IsIndirect)
+                {
+                    m_document.Dispose();
+                    m_document = PdfReader.Open(new MemoryStream(DecryptedCopy(fileName, m_password)), PdfDocumentOpenMode.Modify);
+                }
             }
-            catch (Exception ex) when (ex.Message.IndexOf("password", StringComparison.OrdinalIgnoreCase) >= 0)
+            catch (Exception ex) when (ex is PdfDocumentEncryptedException || ex.Message.IndexOf("password", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 throw new IncorrectPasswordException(ex.Message, ex);
             }
@@ -83,7 +97,8 @@ namespace BitMiracle.Docotic.Pdf
             {
                 throw new PdfException("Cannot open PDF document '" + fileName + "': " + ex.Message, ex);
             }
-            m_encrypted = m_document.SecurityHandler.Elements.ContainsKey("/Filter");
+            PdfSharp.Pdf.PdfDictionary metadata = m_document.Internals.Catalog.Elements.GetDictionary("/Metadata");
+            m_pdfA = metadata?.Stream != null && Encoding.UTF8.GetString(metadata.Stream.UnfilteredValue).Contains("pdfaid:part");
             SaveOptions = new PdfSaveOptions();
         }
 
@@ -110,10 +125,13 @@ namespace BitMiracle.Docotic.Pdf
             if (m_pages != null)
                 foreach (PdfPage page in m_pages)
                     page.CloseCanvas();
-            if (SaveOptions.ProducePdfA)
+            if (SaveOptions.ProducePdfA || m_pdfA)
             {
-                // PDF/A forbids encryption: the archive copy is written without it.
+                // PDF/A forbids encryption: the archive copy is written without it. A document that was PDF/A
+                // stays PDF/A: PDFsharp writes its output intent and viewer preferences anew.
                 m_document.SecurityHandler.SetEncryptionToNoneAndResetPasswords();
+                m_document.Internals.Catalog.Elements.Remove("/ViewerPreferences");
+                m_document.Internals.Catalog.Elements.Remove("/OutputIntents");
                 m_document.SetPdfA();
             }
             else if (m_encrypted)
@@ -130,6 +148,41 @@ namespace BitMiracle.Docotic.Pdf
             if (m_textDocument != null)
                 m_textDocument.Dispose();
             m_document.Dispose();
+        }
+
+        /// <summary>
+        /// PDFsharp checks the password and decrypts only when the trailer refers to the /Encrypt dictionary, not
+        /// when the dictionary is written in the trailer itself. PdfPig reads both: for such a document it checks
+        /// the password, and every object is copied decrypted, each stream with the length of its decrypted data.
+        /// </summary>
+        private static byte[] DecryptedCopy(string fileName, string password)
+        {
+            using (var document = UglyToad.PdfPig.PdfDocument.Open(fileName, new UglyToad.PdfPig.ParsingOptions { Password = password }))
+            using (var output = new MemoryStream())
+            {
+                var writer = new TokenWriter();
+                var offsets = new Dictionary<IndirectReference, long>();
+                byte[] header = Encoding.ASCII.GetBytes("%PDF-" + document.Version.ToString("0.0", CultureInfo.InvariantCulture) + "\n");
+                output.Write(header, 0, header.Length);
+                foreach (IndirectReference reference in document.Structure.CrossReferenceTable.ObjectOffsets.Keys)
+                {
+                    IToken data = document.Structure.GetObject(reference).Data;
+                    if (data is StreamToken stream)
+                    {
+                        // the objects that these streams hold are copied one by one
+                        if (stream.StreamDictionary.TryGet(NameToken.Type, out NameToken type) && (type == NameToken.Xref || type == NameToken.ObjStm))
+                            continue;
+                        data = new StreamToken(stream.StreamDictionary.With(NameToken.Length, new NumericToken(stream.Data.Length)), stream.Data);
+                    }
+                    var bytes = new MemoryStream();
+                    writer.WriteToken(data, bytes);
+                    offsets[reference] = output.Position;
+                    writer.WriteObject(reference.ObjectNumber, reference.Generation, bytes.ToArray(), output);
+                }
+                TrailerDictionary trailer = document.Structure.CrossReferenceTable.Trailer;
+                writer.WriteCrossReferenceTable(offsets, trailer.Root, output, (trailer.Info as IndirectReferenceToken)?.Data, null);
+                return output.ToArray();
+            }
         }
 
         internal UglyToad.PdfPig.Content.Page GetTextPage(int index)

@@ -42,8 +42,12 @@ namespace PDFToolBox.Tests
 
             Assert.False(File.Exists(Path.Combine(m_folder, "demo~.pdf")));
             using (PdfDocument pdf = PdfDocument.Open(output))
+            {
                 Assert.All(pdf.GetPages(), page => Assert.Contains("PrinoVex PDF ToolBox Demo Version.",
                     string.Join(" ", page.GetWords().Select(w => w.Text))));
+                Assert.True(pdf.TryGetXmpMetadata(out var xmp));
+                Assert.Contains("<pdfaid:part>1</pdfaid:part>", xmp.GetXDocument().ToString());
+            }
         }
 
         [Fact]
