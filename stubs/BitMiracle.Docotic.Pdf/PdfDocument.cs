@@ -67,7 +67,6 @@ namespace BitMiracle.Docotic.Pdf
         private PdfCollection<PdfPage> m_pages;
         private UglyToad.PdfPig.PdfDocument m_textDocument;
         private readonly bool m_encrypted;
-        private readonly bool m_pdfA;
 
         static PdfDocument()
         {
@@ -97,8 +96,6 @@ namespace BitMiracle.Docotic.Pdf
             {
                 throw new PdfException("Cannot open PDF document '" + fileName + "': " + ex.Message, ex);
             }
-            PdfSharp.Pdf.PdfDictionary metadata = m_document.Internals.Catalog.Elements.GetDictionary("/Metadata");
-            m_pdfA = metadata?.Stream != null && Encoding.UTF8.GetString(metadata.Stream.UnfilteredValue).Contains("pdfaid:part");
             SaveOptions = new PdfSaveOptions();
         }
 
@@ -125,7 +122,9 @@ namespace BitMiracle.Docotic.Pdf
             if (m_pages != null)
                 foreach (PdfPage page in m_pages)
                     page.CloseCanvas();
-            if (SaveOptions.ProducePdfA || m_pdfA)
+            // the document's own XMP still stands here: PDFsharp writes its own only while saving
+            PdfSharp.Pdf.PdfDictionary metadata = m_document.Internals.Catalog.Elements.GetDictionary("/Metadata");
+            if (SaveOptions.ProducePdfA || metadata?.Stream != null && Encoding.UTF8.GetString(metadata.Stream.UnfilteredValue).Contains("pdfaid:part"))
             {
                 // PDF/A forbids encryption: the archive copy is written without it. A document that was PDF/A
                 // stays PDF/A: PDFsharp writes its output intent and viewer preferences anew.
