@@ -65,14 +65,14 @@ namespace PDFToolBox.Tests
         private readonly string m_folder = TestPdfs.NewFolder();
 
         private string[] Extract(string source, string password, ImageSaveOption option, string pages,
-            ImageTypes type = ImageTypes.DEFAULT, ImageSize min = null, ImageSize max = null, bool full = true)
+            ImageTypes type = ImageTypes.DEFAULT, ImageSize min = null, ImageSize max = null, bool full = true, bool succeeds = true)
         {
             var parameter = new PDFExtractImagesParameter
             {
                 FileName = source, Password = password, OutputFolderName = Path.Combine(m_folder, "out"), PageSpecification = pages,
                 ImageSaveOption = option, SaveAsImageType = type, MinimumImageSize = min, MaximumImageSize = max, IsFullVersion = full
             };
-            Assert.True(new PDFExtractImages { AppLogFile = TestPdfs.Log }.ExtractImages(parameter));
+            Assert.Equal(succeeds, new PDFExtractImages { AppLogFile = TestPdfs.Log }.ExtractImages(parameter));
             string folder = Path.Combine(m_folder, "out", Path.GetFileNameWithoutExtension(source));
             return Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray();
         }
@@ -134,6 +134,8 @@ namespace PDFToolBox.Tests
                 Assert.True(original.R > 200 && original.B < 60, "the gradient stays red at the right edge below the band");
                 Assert.True(band.G > 200 || (band.B > 150 && band.R < 100), "the watermark band is white or blue text");
             }
+            // System.Drawing cannot read a TGA to watermark it: the file fails instead of ending with no images
+            Assert.Empty(Extract(TestPdfs.Make(m_folder, "two.pdf", 1), "", ImageSaveOption.ALL, "ALL", ImageTypes.TGA, full: false, succeeds: false));
         }
     }
 }

@@ -49,8 +49,12 @@ namespace SelriVel.Migration.Tools
                 PDFDoc.Dispose();
                 if (objParameter.IsFullVersion == false)
                 {
-                    addDemoWatermarkToPDF(OutputFileName, OutputFileName.Replace("~", ""), objParameter.Password);
+                    bool watermarked = addDemoWatermarkToPDF(OutputFileName, OutputFileName.Replace("~", ""), objParameter.Password);
                     File.Delete(OutputFileName);
+                    if (!watermarked)
+                    {
+                        return false;
+                    }
                 }
             }
             catch (Exception ex)

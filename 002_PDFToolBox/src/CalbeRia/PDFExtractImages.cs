@@ -56,10 +56,14 @@ namespace SelriVel.Migration.Tools
                 if (objParameter.IsFullVersion == false)
                 {
                     string strNewFileName = OutputFileName.Replace("~","");
-                    addDemoWatermarkToPDF(OutputFileName, strNewFileName,SourceFilePassword);
+                    bool watermarked = addDemoWatermarkToPDF(OutputFileName, strNewFileName,SourceFilePassword);
                     if (File.Exists(OutputFileName))
                     {
                         File.Delete(OutputFileName);
+                    }
+                    if (!watermarked)
+                    {
+                        return false;
                     }
                 }
                

@@ -108,7 +108,10 @@ namespace SelriVel.Migration.Tools
 
                         strFileNameTemp = f_OutputDirectoryTemp + fileName;
                         string strFileName = file;
-                        addDemoWatermarkToImage(ref strFileName,ref strFileNameTemp);
+                        if (!addDemoWatermarkToImage(ref strFileName,ref strFileNameTemp))
+                        {
+                            f_Result = false;
+                        }
                         try
                         {
                             File.Delete(strFileName);
