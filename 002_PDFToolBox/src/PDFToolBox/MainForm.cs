@@ -802,7 +802,7 @@ namespace SelriVel.PDF.Tools
 
                 if (obj_UserControl_CompressPDF != null && obj_UserControl_CompressPDF.obj_CompressParameter != null)
                 {
-                    if (m_Form_CompressPdfAdvSettings == null)
+                    if (m_Form_CompressPdfAdvSettings == null || m_Form_CompressPdfAdvSettings.obj_CompressParameter == null)
                     {
                         obj_PDFCompressParameter.Algorithm = obj_UserControl_CompressPDF.obj_CompressParameter.Algorithm;
                         obj_PDFCompressParameter.ThresholdLevel = obj_UserControl_CompressPDF.obj_CompressParameter.ThresholdLevel;
