@@ -107,6 +107,8 @@ namespace PDFToolBox.Tests
             Assert.Equal(new[] { "page_1_image_1.BMP", "page_1_image_2.BMP", "page_1_image_3.BMP" }, files);
             using (var image = Image.FromFile(Path.Combine(m_folder, "out", "one", files[0])))
                 Assert.Equal(new Size(120, 80), image.Size);
+            // FreeImage writes no PCX: the file fails instead of leaving empty images behind as done
+            Extract(TestPdfs.Make(m_folder, "two.pdf", 1), "", ImageSaveOption.VISIBLE, "ALL", ImageTypes.PCX, succeeds: false);
         }
 
         [Fact]

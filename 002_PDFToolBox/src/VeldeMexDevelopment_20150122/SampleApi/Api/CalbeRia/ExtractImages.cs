@@ -505,13 +505,18 @@ namespace SelriVel.Migration.Tools
                         fif = FREE_IMAGE_FORMAT.FIF_JPEG;
                         break;
                 }
-                FreeImage.Save(fif, dib, imageFile, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+                bool saved = FreeImage.Save(fif, dib, imageFile, FREE_IMAGE_SAVE_FLAGS.DEFAULT);
 
                 FreeImage.Unload(dib);
+                if (!saved)
+                {
+                    throw new IOException("FreeImage could not save " + imageFile);
+                }
             }
             catch (Exception e)
             {
                 LogError("changeImageFormat", e);
+                throw;
             }
             finally
             {
