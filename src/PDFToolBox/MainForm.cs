@@ -1234,7 +1234,7 @@ namespace SelriVel.PDF.Tools
                     obj_StartAction.SummaryDataGrid.Rows[gridCounter].Cells[fileColumn + 1].Value = fileFullName;
                     obj_StartAction.SummaryDataGrid.Rows[gridCounter].Cells[fileColumn + 2].Value = "Pending";
                 }
-                obj_StartAction.CountLbl.Text = ((int)(0)).ToString() + "/" + Convert.ToString(m_objInfoClass.m_ArrayListImportFilePaths.Count);
+                obj_StartAction.CountLbl.Text = "0/" + Convert.ToString(m_objInfoClass.m_ArrayListImportFilePaths.Count);
                 if (m_objInfoClass.m_ExportPath.Length > MAX_LENGTH)
                 {
                     obj_StartAction.toolTipSummary.SetToolTip(obj_StartAction.lblOutputFolderName, m_objInfoClass.m_ExportPath.ToString());

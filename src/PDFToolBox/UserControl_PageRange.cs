@@ -79,7 +79,7 @@ namespace SelriVel.PDF.Tools
                 else if (rdoPageNumbers.Checked)
                 {
                     List<int> listPageNumbers = new List<int>();
-                    string pageSpecification = txtPageSpecification.Text.ToString();
+                    string pageSpecification = txtPageSpecification.Text;
                     bool errorFlag = false;
 
                     // add +(plus) symbol in condition to avoid from postive incremental from char(43) 
@@ -123,7 +123,7 @@ namespace SelriVel.PDF.Tools
                     }
                     catch (Exception) { return false; }
 
-                    obj_Parameter.PageSpecification = (pageSpecification);
+                    obj_Parameter.PageSpecification = pageSpecification;
                 }
                 else if (rdoPages.Checked)
                 {

@@ -267,10 +267,9 @@ namespace SelriVel.Migration.Tools
                     AppLogFile.Info("Error in Opening PDF Document");
                 }
             }
-            catch (PdfException pdfEx)
+            catch (PdfException)
             {
                 AppLogFile.Info("Error >> OpenPDFDocument");
-                string sMessage = pdfEx.Message.ToString();
                 return null;
             }
             catch (Exception ex)
