@@ -141,13 +141,13 @@ namespace SelriVel.PDF.Tools
         {
             try
             {
-                int isPasswordProtectedColIndex = 0;
+                int gridColIndex = 0;
                 string strFullFilePath = "";
                 for (int rowIndex = 0; rowIndex < dataGridViewPDFFiles.Rows.Count; rowIndex++)
                 {
-                    strFullFilePath = dataGridViewPDFFiles.Rows[rowIndex].Cells[isPasswordProtectedColIndex].Value.ToString();
+                    strFullFilePath = dataGridViewPDFFiles.Rows[rowIndex].Cells[gridColIndex].Value.ToString();
                     strFullFilePath = System.IO.Path.GetFileName(strFullFilePath);
-                    dataGridViewPDFFiles.Rows[rowIndex].Cells[isPasswordProtectedColIndex + 1].Value = strFullFilePath;
+                    dataGridViewPDFFiles.Rows[rowIndex].Cells[gridColIndex + 1].Value = strFullFilePath;
                 }
             }
             catch (Exception ex)
@@ -161,13 +161,13 @@ namespace SelriVel.PDF.Tools
             try
             {
                 string strTruncatedFileName = p_FileName.Substring(p_FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar)).TrimStart(new char[] { System.IO.Path.DirectorySeparatorChar });
-                int rowIndex = 0;                
+                int gridColIndex = 0;                
                 int row = dataGridViewPDFFiles.Rows.Add();
-                dataGridViewPDFFiles.Rows[row].Cells[rowIndex + 0].Value = p_FileName;
-                dataGridViewPDFFiles.Rows[row].Cells[rowIndex + 1].Value = strTruncatedFileName;
-                dataGridViewPDFFiles.Rows[row].Cells[rowIndex + 2].Value = password;
+                dataGridViewPDFFiles.Rows[row].Cells[gridColIndex + 0].Value = p_FileName;
+                dataGridViewPDFFiles.Rows[row].Cells[gridColIndex + 1].Value = strTruncatedFileName;
+                dataGridViewPDFFiles.Rows[row].Cells[gridColIndex + 2].Value = password;
                 if (validPassword == true)
-                    dataGridViewPDFFiles.Rows[row].Cells[rowIndex + 3].Value = validImage;
+                    dataGridViewPDFFiles.Rows[row].Cells[gridColIndex + 3].Value = validImage;
                 
             }
             catch (Exception ex)
@@ -180,10 +180,10 @@ namespace SelriVel.PDF.Tools
         {
             try
             {
-                int passwordProtectedIndex = 1;
+                int fileNameColIndex = 1;
                 for (int rowIndex = 0; rowIndex < dataGridViewPDFFiles.Rows.Count; rowIndex++)
                 {
-                    if (dataGridViewPDFFiles.Rows[rowIndex].Cells[passwordProtectedIndex].Value.ToString() == "")
+                    if (dataGridViewPDFFiles.Rows[rowIndex].Cells[fileNameColIndex].Value.ToString() == "")
                     {
                         dataGridViewPDFFiles.Rows.RemoveAt(rowIndex);
                     }
@@ -199,17 +199,17 @@ namespace SelriVel.PDF.Tools
         {
             try
             {
-                int numOfCols = 0;
+                int gridColIndex = 0;
                 for (int i = 0; i < dataGridViewPDFFiles.Rows.Count; i++)
                 {
-                    numOfCols = 0;
+                    gridColIndex = 0;
                     string strPwdEntered = "";
-                    int iIndex = m_objInfoClass.m_ArrayListImportFilePaths.IndexOf(dataGridViewPDFFiles.Rows[i].Cells[numOfCols].Value);
+                    int iIndex = m_objInfoClass.m_ArrayListImportFilePaths.IndexOf(dataGridViewPDFFiles.Rows[i].Cells[gridColIndex].Value);
                     if (iIndex >= 0)
                     {
-                        dataGridViewPDFFiles.Rows[i].Cells[numOfCols + 1].Value = "";
-                        if(dataGridViewPDFFiles.Rows[i].Cells[numOfCols+2].Value != null)
-                            strPwdEntered = dataGridViewPDFFiles.Rows[i].Cells[numOfCols+2].Value.ToString();
+                        dataGridViewPDFFiles.Rows[i].Cells[gridColIndex + 1].Value = "";
+                        if(dataGridViewPDFFiles.Rows[i].Cells[gridColIndex+2].Value != null)
+                            strPwdEntered = dataGridViewPDFFiles.Rows[i].Cells[gridColIndex+2].Value.ToString();
                     }
                     else
                     {

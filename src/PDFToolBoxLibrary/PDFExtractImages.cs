@@ -28,7 +28,7 @@ namespace SelriVel.Migration.Tools
             ImageTypes f_ImageType = ImageTypes.DEFAULT;
             ImageSize f_MinimumImageSize = null;
             ImageSize f_MaximumImageSize = null;
-            string InputDirectory = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
+            string ProgramDirectory = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
             ImageSaveOption f_ImageSaveOption = ImageSaveOption.VISIBLE;
             bool f_Result = true;
 
@@ -41,7 +41,7 @@ namespace SelriVel.Migration.Tools
                 f_Password = objParameter.Password;
                 
                 f_OutputDirectory = objParameter.OutputFolderName;
-                f_OutputDirectoryTemp = InputDirectory;
+                f_OutputDirectoryTemp = ProgramDirectory;
                 f_PageSpecification = objParameter.PageSpecification;
                 f_ImageType= objParameter.SaveAsImageType;
                 f_MinimumImageSize = objParameter.MinimumImageSize;
