@@ -80,11 +80,19 @@ namespace BitMiracle.Docotic.Pdf
             m_password = password ?? "";
             try
             {
-                m_document = PdfReader.Open(fileName, m_password, PdfDocumentOpenMode.Modify);
-                m_encrypted = m_document.SecurityHandler.Elements.ContainsKey("/Filter");
-                if (m_encrypted && !m_document.SecurityHandler.IsIndirect)
+                try
                 {
-                    m_document.Dispose();
+                    m_document = PdfReader.Open(fileName, m_password, PdfDocumentOpenMode.Modify);
+                    m_encrypted = m_document.SecurityHandler.Elements.ContainsKey("/Filter");
+                }
+                catch (PdfReaderException ex) when (ex.Message.StartsWith("To modify the document the owner password"))
+                {
+                    // PDFsharp modifies a document only with its owner password; PdfPig decrypts it with the user password
+                    m_encrypted = true;
+                }
+                if (m_encrypted && (m_document == null || !m_document.SecurityHandler.IsIndirect))
+                {
+                    m_document?.Dispose();
                     m_document = PdfReader.Open(new MemoryStream(DecryptedCopy(fileName, m_password)), PdfDocumentOpenMode.Modify);
                 }
             }
@@ -133,9 +141,10 @@ namespace BitMiracle.Docotic.Pdf
                 m_document.Internals.Catalog.Elements.Remove("/OutputIntents");
                 m_document.SetPdfA();
             }
-            else if (m_encrypted)
+            else if (m_encrypted && !OpensWithoutPassword(m_fileName))
             {
-                // a protected document stays protected, with the password that opened it
+                // a protected document stays protected, with the password that opened it; one with only an owner
+                // password opens without one, and so does its copy
                 m_document.SecuritySettings.UserPassword = m_password;
                 m_document.SecuritySettings.OwnerPassword = m_password;
             }
@@ -181,6 +190,21 @@ namespace BitMiracle.Docotic.Pdf
                 TrailerDictionary trailer = document.Structure.CrossReferenceTable.Trailer;
                 writer.WriteCrossReferenceTable(offsets, trailer.Root, output, (trailer.Info as IndirectReferenceToken)?.Data, null);
                 return output.ToArray();
+            }
+        }
+
+        private static bool OpensWithoutPassword(string fileName)
+        {
+            try
+            {
+                using (UglyToad.PdfPig.PdfDocument.Open(fileName, new UglyToad.PdfPig.ParsingOptions { Password = "" }))
+                {
+                    return true;
+                }
+            }
+            catch (PdfDocumentEncryptedException)
+            {
+                return false;
             }
         }
 

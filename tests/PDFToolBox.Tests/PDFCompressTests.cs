@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using PdfSharp.Pdf.IO;
 using SelriVel.Migration.Tools;
 using UglyToad.PdfPig;
 using Xunit;
@@ -55,6 +56,25 @@ namespace PDFToolBox.Tests
             var extract = new PDFExtractImagesParameter { FileName = output, Password = TestPdfs.Password, OutputFolderName = m_folder,
                 PageSpecification = "2", ImageSaveOption = ImageSaveOption.VISIBLE, IsFullVersion = true };
             Assert.True(new PDFExtractImages { AppLogFile = TestPdfs.Log }.ExtractImages(extract));
+        }
+
+        [Fact]
+        public void OwnerPasswordOnlyNeedsNoPasswordInOrOut()
+        {
+            string source = Path.Combine(m_folder, "permissions.pdf");
+            using (PdfSharp.Pdf.PdfDocument document = PdfReader.Open(TestPdfs.Make(m_folder, "open.pdf", 2), PdfDocumentOpenMode.Modify))
+            {
+                document.SecuritySettings.OwnerPassword = "owner";
+                document.SecurityHandler.SetEncryptionToV5();
+                document.Save(source);
+            }
+            string output = Path.Combine(m_folder, "permissions_small.pdf");
+
+            Assert.True(Compress(source, "", ImageCompressionTechnique.FLATE, 9, "ALL", true, output));
+            Assert.All(TestPdfs.Images(output).SelectMany(page => page), image => Assert.StartsWith("/FlateDecode:", image));
+            // the owner password opens it too, and its copy still opens without one
+            Assert.True(Compress(source, "owner", ImageCompressionTechnique.FLATE, 9, "ALL", true, output));
+            PdfDocument.Open(output).Dispose();
         }
 
         [Fact]
